@@ -5,7 +5,6 @@ namespace Welbetor.FAM3
   using Welbetor.FAM3;
   using Welbetor.FAM3.Library;
   using Welbetor.FAM3.Info.Fam3Module;
-  using Welbetor.FAM3.Library.Files;
 
   /// <summary>
   /// Fam3Moduleのモデル情報を提供する

@@ -34,6 +34,19 @@ namespace Welbetor.FAM3.Tag.Fam3
 
     public SearchCpuDeviceKey(string sSearchText)
     {
+      StringCollection oKeywords = LibString.AnalyzeCsvText(sSearchText);
+      if (oKeywords.Count != Const.ItemCount)
+      {
+        return;
+      }
+
+      object oDeviceType = EnumCpuDeviceType.Unknown;
+      LibString.TryParse(oKeywords[3], typeof(EnumCpuDeviceType), EnumCpuDeviceType.Unknown, ref oDeviceType);
+
+      this.StationName = oKeywords[1];
+      short.TryParse(oKeywords[2], out this.m_nCpuNo);
+      this.DeviceType = (EnumCpuDeviceType)oDeviceType;
+      uint.TryParse(oKeywords[4], out this.m_nAddressNo);
     }
 
     public SearchCpuDeviceKey(string sStationName, short nCpuNo, EnumCpuDeviceType eDeviceType, uint nAddressNo)

@@ -1,5 +1,7 @@
 namespace Welbetor.FAM3.Tag.Fam3
 {
+  using System.Collections.Specialized;
+
   using Welbetor.FAM3.Library;
 
   /// <summary>
@@ -41,6 +43,24 @@ namespace Welbetor.FAM3.Tag.Fam3
     {
       get { return m_nAddressNo; }
       set { m_nAddressNo = value; }
+    }
+
+    /// <summary>
+    /// Fields in order are kind name, station, unit-slot number and address, matching ItemCount.
+    /// </summary>
+    public override string SearchText
+    {
+      get
+      {
+        StringCollection oKeywords = new StringCollection();
+
+        oKeywords.Add(Const.KeyName);
+        oKeywords.Add(this.StationName);
+        oKeywords.Add(this.UnitSlotNo.ToString());
+        oKeywords.Add(this.AddressNo.ToString());
+
+        return LibString.MakeCsvText(oKeywords);
+      }
     }
   }
 }

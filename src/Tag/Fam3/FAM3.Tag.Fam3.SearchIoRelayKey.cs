@@ -43,6 +43,16 @@ namespace Welbetor.FAM3.Tag.Fam3
       {
         return;
       }
+
+      object oSigType = EnumSigType.Unknown;
+      LibString.TryParse(oKeywords[5], typeof(EnumSigType), EnumSigType.Unknown, ref oSigType);
+
+      this.StationName = oKeywords[1];
+      short.TryParse(oKeywords[2], out this.m_nUnitSlotNo);
+      bool.TryParse(oKeywords[3], out this.m_bRelayType);
+      uint.TryParse(oKeywords[4], out this.m_nAddressNo);
+      this.SigType = (EnumSigType)oSigType;
+      this.BlockMacro = oKeywords[6];
     }
     public SearchIoRelayKey(string sStationName, short nUnitSlotNo, bool bRelayType, uint nAddressNo, EnumSigType eEnumSigType, string sBlockMacro)
     {

@@ -1,0 +1,9 @@
+namespace Welbetor.FAM3.Framework
+{
+	/// <summary>
+	/// Framework object of the host program, handed in through IInitializeParam.Framework.
+	/// </summary>
+	public interface IFramework
+	{
+	}
+}
