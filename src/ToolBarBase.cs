@@ -43,6 +43,14 @@ namespace Welbetor.FAM3
     #region 初期化
 
     /// <summary>
+    /// インスタンスを初期化する。
+    /// </summary>
+    public ToolBarBase()
+    {
+      InitializeComponent();
+    }
+
+    /// <summary>
     /// コンポーネント初期化
     /// </summary>
     private void InitializeComponent()
