@@ -40,11 +40,17 @@ namespace Welbetor.FAM3
       get { return m_oPanel; }
       set
       {
-        // Handlers are added only when the panel changes; a previous panel keeps its handlers and
-        // setting null throws.
+        // Handlers move only when the panel changes: a previous panel loses them, and null gets
+        // none.
         if (m_oPanel != value)
         {
+          if (m_oPanel != null)
+          {
+            m_oPanel.ParentChanged -= new EventHandler(Panel_ParentChanged);
+            m_oPanel.FontChanged -= new EventHandler(Panel_FontChanged);
+          }
           m_oPanel = value;
+          if (m_oPanel == null) return;
           // Parent changes are watched so the active-child event of each new parent panel can be
           // hooked.
           m_oPanel.ParentChanged += new EventHandler(Panel_ParentChanged);
@@ -79,6 +85,8 @@ namespace Welbetor.FAM3
     private string m_sViewMenuAccessKey = "";
     /// <summary>ドックパネル</summary>
     private DockPanel m_oPanel;
+    /// <summary>アクティブ変更を監視している親パネル</summary>
+    private DockPanel m_oParentPanel;
     /// <summary>フォント</summary>
     private Font m_oFont;
 
@@ -178,10 +186,11 @@ namespace Welbetor.FAM3
     void Panel_ParentChanged(object sender, EventArgs e)
     {
       DockPanel parent = m_oPanel.ParentPanel;
+      // The previous parent's handler is removed, so each change fires the event once.
+      if (m_oParentPanel != null) m_oParentPanel.ActiveChildChanged -= new DockPanelEventHandler(ParentPanel_ActiveChildChanged);
+      m_oParentPanel = parent;
       if (parent != null)
       {
-        // Each parent change adds a handler, so returning to the same parent fires the event more
-        // than once.
         parent.ActiveChildChanged += new DockPanelEventHandler(ParentPanel_ActiveChildChanged);
       }
     }

@@ -334,9 +334,9 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            // An unknown namespace leaves the list empty, and indexing its first entry then
-            // throws.
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            // An unknown namespace leaves the list empty, its first entry null and SetMessageItem
+            // failing, so no box is shown.
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 
 			return System.Windows.Forms.MessageBox.Show(sMsg, sTitle, oButton, oIcon, oDefButton);
 		}
@@ -355,7 +355,7 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 			// A failed format shows the raw text with its placeholders.
 			try
 			{
@@ -382,7 +382,7 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 			try
 			{
 				sMsg = String.Format(sMsg, oExData);
@@ -407,7 +407,7 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 
 			return System.Windows.Forms.MessageBox.Show(oOwnerWindow, sMsg, sTitle, oButton, oIcon, oDefButton);
 		}
@@ -426,7 +426,7 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 			try
 			{
 				sMsg = String.Format(sMsg, oExData);
@@ -452,7 +452,7 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 			try
 			{
 				sMsg = String.Format(sMsg, oExData0, oExData1);
@@ -478,7 +478,7 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 			try
 			{
 				sMsg = String.Format(sMsg, oExData0, oExData1);
@@ -504,7 +504,7 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 			try
 			{
 				sMsg = String.Format(sMsg, oExData0, oExData1, oExData2);
@@ -530,7 +530,7 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 			try
 			{
 				sMsg = String.Format(sMsg, oExData0, oExData1, oExData2);
@@ -556,7 +556,7 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 			try
 			{
 				sMsg = String.Format(sMsg, oExData);
@@ -585,7 +585,7 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 			try
 			{
 				sTitle = String.Format(sTitle, oExTitleData);
@@ -611,7 +611,7 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 			try
 			{
 				sTitle = String.Format(sTitle, oExTitleData);
@@ -638,7 +638,7 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 			try
 			{
 				sTitle = String.Format(sTitle, oExTitleData);
@@ -664,7 +664,7 @@ namespace Welbetor.FAM3
 			System.Windows.Forms.MessageBoxIcon oIcon;
 			System.Windows.Forms.MessageBoxDefaultButton oDefButton;
 
-            SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError);
+            if (SetMessageItem(oList[0], sTag, out sTitle, out sMsg, out oButton, out oIcon, out oDefButton, out sError) == false) return DialogResult.None;
 			try
 			{
 				sTitle = String.Format(sTitle, oExTitleData);
@@ -909,9 +909,9 @@ namespace Welbetor.FAM3
 			{
 				if (oItem.Name != "")
 				{
-					// A named item with no entry gets an empty text, since GetText returns "" for
-					// unknown names.
-					oItem.Text = oTextList.GetText(oItem.Name);
+					// GetText returns "" for unknown names, and an empty text keeps the item's label.
+					string sText = oTextList.GetText(oItem.Name);
+					if (sText != "") oItem.Text = sText;
 				}
 
 				if (oItem is ToolStripDropDownItem)

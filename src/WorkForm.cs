@@ -244,10 +244,12 @@ namespace Welbetor.FAM3
 
                 // 位置、サイズを取得/設定
 
-                regKey.SetValue(Const.LayoutRegistry.X, this.Left, RegistryValueKind.DWord);
-                regKey.SetValue(Const.LayoutRegistry.Y, this.Top, RegistryValueKind.DWord);
-                regKey.SetValue(Const.LayoutRegistry.Heigth, this.Height, RegistryValueKind.DWord);
-                regKey.SetValue(Const.LayoutRegistry.Width, this.Width, RegistryValueKind.DWord);
+                // A minimized or maximized form keeps its normal bounds in RestoreBounds.
+                Rectangle oBounds = (this.WindowState == FormWindowState.Normal) ? this.Bounds : this.RestoreBounds;
+                regKey.SetValue(Const.LayoutRegistry.X, oBounds.Left, RegistryValueKind.DWord);
+                regKey.SetValue(Const.LayoutRegistry.Y, oBounds.Top, RegistryValueKind.DWord);
+                regKey.SetValue(Const.LayoutRegistry.Heigth, oBounds.Height, RegistryValueKind.DWord);
+                regKey.SetValue(Const.LayoutRegistry.Width, oBounds.Width, RegistryValueKind.DWord);
 
                 // ウィンドウ表示状態取得/設定
 

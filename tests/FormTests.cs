@@ -114,6 +114,8 @@ namespace Welbetor.FAM3.Tests
 				Assert.True(DockView.ViewVisible);
 				oView.DockVisible = DockVisibility.AutoHide;
 				Assert.False(DockView.ViewVisible);
+				oView.DockPanel = null;
+				Assert.Equal(DockVisibility.Hidden, oView.DockVisible);
 			}
 			finally
 			{
