@@ -97,7 +97,7 @@ namespace Welbetor.FAM3
 			/// <summary>
 			/// Unit and slot pack as unit*100+slot, so the largest value is 7*100+16 = 716.
 			/// </summary>
-			public const Int16 Max = Fam3Const.UnitNo.Max * 100 + Fam3Const.SlotNo.Max;
+			public const Int16 Max = Fam3Const.UnitNo.Max * ToSlotNoMultiplier + Fam3Const.SlotNo.Max;
 			/// <summary>
 			/// Base Unit Slot max number.
 			/// </summary>
@@ -297,7 +297,7 @@ namespace Welbetor.FAM3
 					return Fam3Const.UnitSlotNo.Unknown;
 				}
 				//
-				return Fam3Const.UnitSlotNo.GetUnitSlotNo((Int16)Fam3Const.UnitNo.Main, nCpuNo);
+				return Fam3Const.UnitSlotNo.GetUnitSlotNo(Fam3Const.UnitNo.Main, nCpuNo);
 			}
 			/// <summary>
 			/// Convert cpu no to unit no and slot no.
@@ -400,7 +400,7 @@ namespace Welbetor.FAM3
 			/// <summary>
 			/// Kugiri offset.
 			/// </summary>
-			private const Int32 KugiriOffset = (Int32)(Model.MainOffset + Model.MainLength);
+			private const Int32 KugiriOffset = Model.MainOffset + Model.MainLength;
 			/// <summary>
 			/// Valid model name(full model or short model) ?
 			/// </summary>

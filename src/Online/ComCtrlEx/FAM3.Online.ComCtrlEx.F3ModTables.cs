@@ -21,10 +21,10 @@ namespace Welbetor.FAM3.Online.ComCtrlEx
     /// is 8.
     /// </summary>
     public F3ModTables()
-      : base(8)
+      : base(Fam3Const.UnitNo.Num)
     {
 
-      for (short nUnitNo = 0; nUnitNo <= 7; nUnitNo ++)
+      for (short nUnitNo = Fam3Const.UnitNo.Min; nUnitNo <= Fam3Const.UnitNo.Max; nUnitNo ++)
       {
         this.Add(nUnitNo, new F3ModTable());
       }
@@ -50,7 +50,7 @@ namespace Welbetor.FAM3.Online.ComCtrlEx
     {
       get {
         List<short> oUnitNos = new List<short>();
-        for (short nUnitNo = 0; nUnitNo <= 7; nUnitNo ++)
+        for (short nUnitNo = Fam3Const.UnitNo.Min; nUnitNo <= Fam3Const.UnitNo.Max; nUnitNo ++)
         {
           if (IsMountedUnit(nUnitNo))
           {
@@ -88,7 +88,7 @@ namespace Welbetor.FAM3.Online.ComCtrlEx
         return oSlotNos.ToArray();
       }
 
-      for (short nSlotNoBase1 = 1; nSlotNoBase1 <= 16; nSlotNoBase1 ++)
+      for (short nSlotNoBase1 = Fam3Const.SlotNo.Min; nSlotNoBase1 <= Fam3Const.SlotNo.Max; nSlotNoBase1 ++)
       {
         try
         {

@@ -796,9 +796,8 @@ namespace Welbetor.FAM3.Tag.Fam3
 		/// <param name="nTerminalNo">terminal no.</param>
 		public static void GetSlotAddressFromXYRelay(uint nAddress, out short nUnitSlot, out uint nTerminalNo)
 		{
-			// The literal 100 must stay equal to Const.XYOffsetAddress.
-			nUnitSlot = (short)(nAddress / 100);
-			nTerminalNo = nAddress % 100;
+			nUnitSlot = (short)(nAddress / Const.XYOffsetAddress);
+			nTerminalNo = nAddress % Const.XYOffsetAddress;
 		}
 		/// <summary>
 		/// Generate TerminalNo from relay address.
@@ -807,7 +806,7 @@ namespace Welbetor.FAM3.Tag.Fam3
 		/// <returns>terminal no.</returns>
 		public static uint GetTerminalNoFromXYRelay(uint nAddress)
 		{
-			return (uint)(nAddress % 100);
+			return nAddress % Const.XYOffsetAddress;
 		}
 		/// <summary>
 		/// Constants of device attributes.
