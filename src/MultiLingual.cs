@@ -805,8 +805,7 @@ namespace Welbetor.FAM3
 
 				if (sName == sList[0])
 				{
-					string sValue = oPair.Value;
-					return sValue;
+					return oPair.Value;
 				}
 			}
 			return null;

@@ -43,11 +43,7 @@ namespace Welbetor.FAM3
                 /// </summary>
                 public const string X = "X";
                 public const string Y = "Y";
-                /// <summary>
-                /// The constant name is misspelled but its value is "Height"; the stored value name
-                /// is what matters.
-                /// </summary>
-                public const string Heigth = "Height";
+                public const string Height = "Height";
                 public const string Width = "Width";
 
                 /// <summary>
@@ -183,7 +179,7 @@ namespace Welbetor.FAM3
                 // Each value is unboxed straight to int, so a missing value or one not stored as a
                 // DWORD throws; SaveLayout always writes all five together as DWORD.
                 this.Top = (int)regKey.GetValue(Const.LayoutRegistry.Y);
-                this.Height = (int)regKey.GetValue(Const.LayoutRegistry.Heigth);
+                this.Height = (int)regKey.GetValue(Const.LayoutRegistry.Height);
                 this.Width = (int)regKey.GetValue(Const.LayoutRegistry.Width);
 
                 // ウィンドウ表示状態取得/設定
@@ -248,7 +244,7 @@ namespace Welbetor.FAM3
                 Rectangle oBounds = (this.WindowState == FormWindowState.Normal) ? this.Bounds : this.RestoreBounds;
                 regKey.SetValue(Const.LayoutRegistry.X, oBounds.Left, RegistryValueKind.DWord);
                 regKey.SetValue(Const.LayoutRegistry.Y, oBounds.Top, RegistryValueKind.DWord);
-                regKey.SetValue(Const.LayoutRegistry.Heigth, oBounds.Height, RegistryValueKind.DWord);
+                regKey.SetValue(Const.LayoutRegistry.Height, oBounds.Height, RegistryValueKind.DWord);
                 regKey.SetValue(Const.LayoutRegistry.Width, oBounds.Width, RegistryValueKind.DWord);
 
                 // ウィンドウ表示状態取得/設定

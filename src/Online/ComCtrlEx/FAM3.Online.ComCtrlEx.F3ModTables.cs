@@ -7,7 +7,7 @@ namespace Welbetor.FAM3.Online.ComCtrlEx
   using Welbetor.FAM3.Library;
 
   //*********************************************************************
-  /// <summary>REGCTRLEXのF3ModTablesクラスのハンドラ</summary>
+  /// <summary>COMCTRLEXのF3ModTablesクラスのハンドラ</summary>
   //*********************************************************************
 
   public class F3ModTables: Dictionary<short, F3ModTable>
